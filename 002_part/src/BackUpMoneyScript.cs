@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class BackUpMoneyScript: MonoBehaviour
+{
+    public int speed;
+    public AudioClip MoneySound;
+    public Transform explosion;
+   
+
+    public virtual void FixedUpdate()
+    {
+
+        // Moves toward -z at speed units per second and spins at 200 degrees per second.
+        float amountToMove = speed * Time.deltaTime;
+        transform.Translate(Vector3.back * amountToMove);
+
+        transform.Rotate(Vector3.right * Time.deltaTime * 200);
+
+        // Coins past z -10 are destroyed.
+        if (transform.position.z <= -10)
+        {
+            Destroy(this.gameObject);
+        }
+    }
+
+    public virtual void OnTriggerEnter(Collider otherObject)
+    {
+		bool bonusPoints=true;
+		
+        if (otherObject.gameObject.tag == "Player")
+        {
+            
+            AudioSource.PlayClipAtPoint(MoneySound, transform.position);
+            // Doubling the coin value gives 200 per pickup, otherwise 100.
+            if (CoinDamageDoubler.doublePointsPurchased==false)
+			{
+				PlayerSwipeAnimation.playerScore+=100;
+			}
+			else if (CoinDamageDoubler.doublePointsPurchased==bonusPoints)
+			{
+				PlayerSwipeAnimation.playerScore+=200;
+			}
+                Transform expl = null;
+                expl = Instantiate(explosion, transform.position, transform.rotation) as Transform;
+                Destroy(transform.gameObject);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Car_Traffic_On_1 : MonoBehaviour {
+
+	public int speed = 60;
+    [System.NonSerialized]
+	public static int trafficHealth = 1;
+
+	void FixedUpdate () {
+		// Same halt rule as the other traffic, at double speed.
+		if(PlayerSwipeAnimation.playerHealth <= 0 || InstructionScript.buttonPressed == true  || GetMoreCoins.buttonPressed_1 == true || !(EnemyHealth.barDisplay > 0)){		
+			speed = 0;
+		}
+		else if(PlayerSwipeAnimation.playerHealth == 1 || InstructionScript.buttonPressed == false  || GetMoreCoins.buttonPressed_1 == false)
+		{
+			// Set back every step so a halt's zero does not stick.
+			speed = 60;
+			var x = speed * Time.deltaTime;
+			transform.Translate(Vector3.back * x);
+			if(transform.position.z < -10 || !(transform.position.y > -10)){
+				Destroy(gameObject);
+			}
+			// The shared static is reset by the first car that sees zero.
+			if(trafficHealth <= 0){
+				Destroy(gameObject);
+                trafficHealth = 1;
+			}
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class GunScript : MonoBehaviour 
+{
+	
+	public Rigidbody bullet;
+	public float reloadTime = 0.5f;
+	public bool canShoot = false;
+	
+	void FixedUpdate ()
+	{
+		if(PlayerSwipeAnimation.playerHealth <= 0 || InstructionScript.buttonPressed == true || GetMoreCoins.buttonPressed_1 == true || EnemyHealth.barDisplay <= 0)
+		{
+			canShoot = false;
+		}
+		else if(PlayerSwipeAnimation.playerHealth == 1 || InstructionScript.buttonPressed == false || GetMoreCoins.buttonPressed_1 == false)
+		{
+			// A click fires only when the reload timer has allowed it, so one click gives one
+			// bullet.
+			if (Input.GetMouseButtonDown(0) && canShoot == true)
+			{
+				Shoot();
+				canShoot = false;
+			}
+		
+			// Counts down per physics step; a shot becomes available once the timer reaches zero.
+			reloadTime -= Time.deltaTime;
+		
+			if(reloadTime <= 0)
+			{
+				canShoot = true;
+				// Resets to 0.5 whatever reloadTime was set to in the Inspector.
+				reloadTime = 0.5f;
+			}
+		}
+	}
+
+	void Shoot ()
+	{
+		Rigidbody projectile;
+		projectile = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+	}
+	
+}

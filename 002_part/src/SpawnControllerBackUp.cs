@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SpawnControllerBackUp: MonoBehaviour
+{
+   
+
+    public static bool spawningSupport=false;
+    public bool test=true;
+	public Transform objectToSpawn;
+
+    public virtual void Update()
+    {
+		bool ifSpawn=true;
+       // While test is true the flag is cleared right after one spawn, so each request spawns
+       // exactly one object.
+       if (spawningSupport == ifSpawn)
+            spawnSupport();
+        if (test==ifSpawn)
+            spawningSupport = false;
+
+    }
+
+    public virtual void spawnSupport()
+    {
+        System.Type sillyType = typeof(Transform);
+            Instantiate(objectToSpawn, transform.position, transform.rotation);
+      
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class SpawnControllerBackUpBullet: MonoBehaviour
+{
+   
+
+    public static bool spawningSupportBullet=false;
+    public bool test=true;
+	public Transform objectToSpawn;
+
+    public virtual void Update()
+    {
+		bool ifSpawn=true;
+       // While test is true the flag is cleared right after one spawn, so each request spawns
+       // exactly one object.
+       if (spawningSupportBullet == ifSpawn)
+            spawnSupportBullet();
+        if (test==ifSpawn)
+            spawningSupportBullet = false;
+
+    }
+
+    public virtual void spawnSupportBullet()
+    {
+        System.Type sillyType = typeof(Transform);
+            Instantiate(objectToSpawn, transform.position, transform.rotation);
+      
+    }
+}

@@ -1,0 +1,60 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class SpawnController_Traffic_2 : MonoBehaviour {
+
+	public float spawnDelay;
+	public bool spawningCar;
+	
+	public GameObject[] objectsToSpawn;
+	
+	// Use this for initialization
+	IEnumerator Start () {
+		// No cars for the first 10 seconds, because spawnDelay only grows while spawningCar is
+		// false.
+		spawningCar = true;
+		yield return new WaitForSeconds(10);
+		spawningCar = false;
+	}
+	
+	void FixedUpdate () {
+		moveSpawner();
+		
+		if(spawningCar == false){
+			spawnDelay += Time.deltaTime;
+		}
+		
+		// After 0.7 seconds a car spawns, then the timer is held for 5 seconds, giving about one
+		// car every 5.7 seconds. While play is halted the delay is kept.
+		if(spawnDelay >= 0.7f){
+			StartCoroutine(spawnCar());
+		}
+	}
+		
+	IEnumerator spawnCar(){
+		if(PlayerSwipeAnimation.playerHealth <= 0 || InstructionScript.buttonPressed == true  || GetMoreCoins.buttonPressed_1 == true || !(EnemyHealth.barDisplay > 0)){
+			spawningCar = true;
+		}else if(PlayerSwipeAnimation.playerHealth == 1 || InstructionScript.buttonPressed == false || GetMoreCoins.buttonPressed_1 == false){	
+			spawningCar = true;
+			spawnDelay = 0;
+			var random = Random.Range(0, objectsToSpawn.Length);
+			var instance = (GameObject)Instantiate(objectsToSpawn[random], transform.position, transform.rotation); 
+			yield return new WaitForSeconds(5);
+			spawningCar = false;
+		}
+		}
+	
+	public void moveSpawner (){
+		var x = 10;
+		var z = x * Time.deltaTime;
+		transform.Translate(Vector3.left * z);  
+		// Drifts left at 10 units a second and is moved to a random x once it reaches -24.
+		if(transform.position.x <= -24){
+			var randomizer = Random.Range(-3, -22);
+			var x_axis = transform.position;
+			x_axis.x = randomizer;
+			transform.position = x_axis;
+		}
+	}
+}

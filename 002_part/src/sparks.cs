@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class sparks: MonoBehaviour
+{
+	public float reloadTime;
+    public bool canShoot;
+    
+	
+    public sparks()
+    {
+        reloadTime = 0.5f;
+    }
+	
+	  /// <summary>
+	  /// Applies the same shooting gate and 0.5-second reload as Character_1, but emits one spark
+	  /// burst per shot.
+	  /// </summary>
+	  public virtual void FixedUpdate ()
+    {
+		bool ifNotPaused=true;
+		
+		if(PlayerSwipeAnimation.playerHealth <=0||InstructionScript.buttonPressed==ifNotPaused || GetMoreCoins.buttonPressed_1==ifNotPaused||EnemyHealth.barDisplay<=0)
+		{
+			// While paused or dead, shooting is disabled and the reload countdown is not advanced.
+			canShoot=false;
+		}
+		
+		 else if (PlayerSwipeAnimation.playerHealth==1|| (!InstructionScript.buttonPressed)||(!GetMoreCoins.buttonPressed_1))
+        {
+            // The y position is pinned to 0 every step.
+            int y = 0;
+        	Vector3 v = transform.position;
+        	v.y = y;
+        	transform.position = v;
+	
+        if(Input.GetMouseButtonDown(0) && canShoot==ifNotPaused)
+        {
+         	 particleEmitter.Emit();
+
+            canShoot=false;
+        }
+
+        reloadTime -= Time.deltaTime;
+        if(reloadTime<=0)
+        {
+            canShoot=true;
+            reloadTime = 0.5f;
+        }
+
+   
+  		
+		
+		}
+		
+    }
+}
