@@ -4,8 +4,8 @@ using UnityEngine;
 public class Car_Traffic_On_1 : MonoBehaviour {
 
 	public int speed = 60;
-    [System.NonSerialized]
-	public static int trafficHealth = 1;
+	// The bullets count hits on Car_Traffic's counter, so this traffic reads that one too.
+	public static int trafficHealth { get { return Car_Traffic.trafficHealth; } set { Car_Traffic.trafficHealth = value; } }
 
 	void FixedUpdate () {
 		// Same halt rule as the other traffic, at double speed.
