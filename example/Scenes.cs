@@ -46,7 +46,7 @@ public static class Scenes
 		}
 	}
 
-	static void Build(string[] objects)
+	public static void Build(string[] objects)
 	{
 		foreach (string entry in objects)
 		{
@@ -55,15 +55,24 @@ public static class Scenes
 			foreach (string typeName in (parts.Length > 1 ? parts[1] : parts[0]).Split(',', StringSplitOptions.RemoveEmptyEntries))
 			{
 				Type type = typeof(MainMenu).Assembly.GetType(typeName) ?? typeof(Camera).Assembly.GetType("UnityEngine." + typeName);
-				Component component = gameObject.AddComponent(type);
-				if (component is MonoBehaviour)
-				{
-					Fill((MonoBehaviour)component);
-				}
+				Carry(gameObject, type);
 			}
 			// The object's own audio source holds a blank clip named after it.
 			gameObject.audio.clip = Asset<AudioClip>(parts[0] + ".audio");
 		}
+	}
+
+	/// <summary>
+	/// Adds a component to a placeholder, a script with its own placeholders filled.
+	/// </summary>
+	public static Component Carry(GameObject gameObject, Type type)
+	{
+		Component component = gameObject.AddComponent(type);
+		if (component is MonoBehaviour)
+		{
+			Fill((MonoBehaviour)component);
+		}
+		return component;
 	}
 
 	static T Asset<T>(string name) where T : UnityEngine.Object, new()
@@ -101,7 +110,7 @@ public static class Scenes
 					prefab = Engine.Prefab(owner + ".prefab");
 					prefab.tag = owner.StartsWith("CarSpawner") ? "Player" : prefab.tag;
 				}
-				value = type == typeof(GameObject) ? prefab : (object)prefab.GetComponent(type) ?? prefab.AddComponent(type);
+				value = type == typeof(GameObject) ? prefab : (object)prefab.GetComponent(type) ?? Carry(prefab, type);
 			}
 			else if (type.IsClass && (type.Attributes & TypeAttributes.Serializable) != 0 && type != typeof(string))
 			{

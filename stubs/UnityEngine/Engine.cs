@@ -54,6 +54,11 @@ namespace UnityEngine
 		public static readonly List<string> Log = new List<string>();
 
 		/// <summary>
+		/// The scene's objects, in the order they came.
+		/// </summary>
+		public static IReadOnlyList<GameObject> Objects { get { return scene; } }
+
+		/// <summary>
 		/// The controls that the GUI drew on the last frame.
 		/// </summary>
 		public static readonly List<Control> Controls = new List<Control>();
