@@ -112,7 +112,7 @@ public static class Scenes
 				}
 				value = type == typeof(GameObject) ? prefab : (object)prefab.GetComponent(type) ?? Carry(prefab, type);
 			}
-			else if (type.IsClass && (type.Attributes & TypeAttributes.Serializable) != 0 && type != typeof(string))
+			else if (type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && type != typeof(string))
 			{
 				// The inspector holds an instance of each serializable class, such as Location.
 				value = Activator.CreateInstance(type);
