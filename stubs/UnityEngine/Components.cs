@@ -78,8 +78,11 @@ namespace UnityEngine
 
 		public void Play()
 		{
-			playing = true;
-			Engine.Sound(clip);
+			if (enabled)
+			{
+				playing = true;
+				Engine.Sound(clip);
+			}
 		}
 
 		public void Stop()
