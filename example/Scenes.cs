@@ -58,7 +58,7 @@ public static class Scenes
 				Carry(gameObject, type);
 			}
 			// The object's own audio source holds a blank clip named after it.
-			gameObject.audio.clip = Asset<AudioClip>(parts[0] + ".audio");
+			gameObject.audio.clip = new AudioClip { name = parts[0] + ".audio" };
 		}
 	}
 
@@ -73,11 +73,6 @@ public static class Scenes
 			Fill((MonoBehaviour)component);
 		}
 		return component;
-	}
-
-	static T Asset<T>(string name) where T : UnityEngine.Object, new()
-	{
-		return new T { name = name };
 	}
 
 	/// <summary>
