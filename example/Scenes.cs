@@ -23,7 +23,7 @@ public static class Scenes
 			"SpawnControllerShield", "SpawnControllerBackUp", "SpawnControllerBackUpBullet", "LevelTimerScript", "EnemyTimerScript", "BackUpTimerScript",
 			"TimerReviveScript", "PlayerScore", "EnemyHealth", "PauseScript", "InstructionScript", "CountDown", "AreYouSure", "AreYouSureRestart", "Revive",
 			"GetMoreCoins", "ShieldActive", "BackUpActive", "PurchaseManager", "UpgradePowerUpsManager", "CoinDamageDoubler", "DisableAudioLevel", "PlayFireWork" } },
-		{ 4, new[] { "BackToMenu" } },
+		{ 4, new[] { "BackToMenu", "SaveScore" } },
 		{ 5, new[] { "UpgradesScreen", "BackToMenu", "NotEnoughCoinsUpgrade" } },
 		{ 6, new[] { "BackToMenu" } },
 		{ 8, new[] { "UpgradeMagnet", "UpgradeTimeRewind", "UpgradePowerUpsManager", "NotEnoughCoinsUpgrade", "BackToMenu" } },

@@ -228,18 +228,23 @@ public class DeathAndReviveTests : GameTest
 	[Fact]
 	public void SkipOrFiveSecondsWithoutARevivalEndTheRun()
 	{
+		PlayerPrefs.SetInt("all player imaan", 500);
 		StartLevel();
 		Wait(5.7f);
+		PlayerSwipeAnimation.playerScore = 850;
 		PlayerSwipeAnimation.playerHealth = 0;
 		Wait(4.8f);
 		Assert.Equal(3, Application.loadedLevel);
 		Wait(0.4f);
 		Assert.Equal(4, Application.loadedLevel);
+		Assert.Equal(1350, PlayerPrefs.GetInt("all player imaan"));
 		StartLevel();
 		Wait(5.7f);
+		PlayerSwipeAnimation.playerScore = 150;
 		PlayerSwipeAnimation.playerHealth = 0;
 		Wait(0.1f);
 		Press("Revive.skip");
 		Assert.Equal(4, Application.loadedLevel);
+		Assert.Equal(1500, PlayerPrefs.GetInt("all player imaan"));
 	}
 }
