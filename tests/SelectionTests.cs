@@ -89,10 +89,12 @@ public class StartGameTests : GameTest
 	[Fact]
 	public void StartIsDrawnOnlyWhenCarAndCostumeAreOwnedAndEntersTheLevel()
 	{
+		PlayerPrefs.SetInt("character1SpecialPurchased", 1);
 		Engine.Load(2);
 		Wait(0.1f);
 		Press("CarSelection.car1");
 		Wait(0.1f);
+		Assert.False(Drawn("StartGame.start"));
 		Press("CharacterSelection.character2NormalLock");
 		Wait(0.1f);
 		Assert.False(Drawn("StartGame.start"));

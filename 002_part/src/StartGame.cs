@@ -164,10 +164,10 @@ public class StartGame : MonoBehaviour
 		else if (CharacterSelection.character_1_NormalCostume == boolean && Character1Prefs.character1NormalPurchased == 1) {
 			startActiveCharacter = true;
 		}
-		if (CharacterSelection.character1SpecialCostumePurchased == boolean && Character1Prefs.character1SpecialPurchased == 0) {
+		if (CharacterSelection.character_1_SpecialCostume == boolean && Character1Prefs.character1SpecialPurchased == 0) {
 			startActiveCharacter = false;
 		}
-		else if (CharacterSelection.character1SpecialCostumePurchased == boolean && Character1Prefs.character1SpecialPurchased == 1) {
+		else if (CharacterSelection.character_1_SpecialCostume == boolean && Character1Prefs.character1SpecialPurchased == 1) {
 			startActiveCharacter = true;
 		}
 		if (CharacterSelection.character_2_NormalCostume == boolean && Character2Prefs.character2NormalPurchased == 0) {
