@@ -16,7 +16,7 @@ public abstract class GameTest
 {
 	static readonly Dictionary<FieldInfo, object> start = typeof(MainMenu).Assembly.GetTypes()
 		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-		.Where(f => !f.IsLiteral && !f.IsInitOnly && (f.FieldType.IsValueType || f.FieldType == typeof(string)))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly)
 		.ToDictionary(f => f, f => f.GetValue(null));
 
 	protected GameTest()

@@ -10,16 +10,19 @@ public class DontDestroyOnLoadScript : MonoBehaviour
 	[System.NonSerialized]
 	public static bool audioStop;
 
+	// The copy kept from the first load of the menu; a later load's copy goes.
+	[System.NonSerialized]
+	public static DontDestroyOnLoadScript kept;
+
 	public virtual void Awake()
 	{
-		// Find gives the copy kept from an earlier load of the menu, if there is one; only that
-		// one stays.
-		if (GameObject.Find(gameObject.name) != gameObject)
+		if (kept != null)
 		{
 			Destroy(gameObject);
 		}
 		else
 		{
+			kept = this;
 			DontDestroyOnLoad(gameObject);
 		}
 	}
