@@ -5,7 +5,6 @@ namespace UnityEngine
 {
 	public enum KeyCode
 	{
-		None,
 		Escape
 	}
 
@@ -13,7 +12,6 @@ namespace UnityEngine
 	{
 		Began,
 		Moved,
-		Stationary,
 		Ended
 	}
 

@@ -136,10 +136,5 @@ namespace UnityEngine
 			}
 			return min == max ? min : source.Next(min, max);
 		}
-
-		public static float Range(float min, float max)
-		{
-			return min + (float)source.NextDouble() * (max - min);
-		}
 	}
 }
