@@ -18,10 +18,14 @@ public class ShootingTests : GameTest
 		Find("Gun").GetComponent<GunScript>().bullet = bullet.GetComponent<Rigidbody>();
 	}
 
+	/// <summary>
+	/// A click on a frame too short for a fixed step, then a frame whose fixed step takes it.
+	/// </summary>
 	static void Click()
 	{
 		Engine.Click();
-		Engine.Step(0.02f);
+		Engine.Step(0.01f);
+		Engine.Step(0.01f);
 	}
 
 	[Theory]
@@ -39,6 +43,7 @@ public class ShootingTests : GameTest
 		Assert.True(Heard("GunSound.fy"));
 		Assert.True(Heard("SoundPlay.gunSound"));
 		Assert.True(Find("Character_1").animation.IsPlaying("shoot"));
+		Assert.False(Find("Gun").GetComponent<sparks>().canShoot);
 		Click();
 		Assert.Equal(1, Count("bullet(Clone)"));
 		Wait(0.3f);

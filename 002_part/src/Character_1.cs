@@ -4,6 +4,7 @@ public class Character_1: MonoBehaviour
 {
 	public float reloadTime;
     public bool canShoot;
+    bool clicked;
    
     /// <summary>
     /// Default reload delay of 0.5 seconds; the countdown resets to this same value after each
@@ -24,6 +25,16 @@ public class Character_1: MonoBehaviour
         
     }
 	
+	// A click counts for its own frame alone, which may hold no fixed step or several, so it is
+	// kept here until the next fixed step takes it.
+	public virtual void Update ()
+	{
+		if (Input.GetMouseButtonDown(0))
+		{
+			clicked = true;
+		}
+	}
+	
 	  public virtual void FixedUpdate ()
     {
 		bool ifNotPaused=true;
@@ -43,7 +54,7 @@ public class Character_1: MonoBehaviour
 
         // A shot needs a fresh press and canShoot; canShoot is cleared straight away, so one press
         // fires once.
-        if(Input.GetMouseButtonDown(0) && canShoot==ifNotPaused)
+        if(clicked && canShoot==ifNotPaused)
         {
           
             Shoot();
@@ -85,6 +96,7 @@ public class Character_1: MonoBehaviour
         }
 		
 		}
+		clicked = false;
 		
     }
 

@@ -6,6 +6,17 @@ public class GunScript : MonoBehaviour
 	public Rigidbody bullet;
 	public float reloadTime = 0.5f;
 	public bool canShoot = false;
+	bool clicked;
+	
+	// A click counts for its own frame alone, which may hold no fixed step or several, so it is
+	// kept here until the next fixed step takes it.
+	void Update ()
+	{
+		if (Input.GetMouseButtonDown(0))
+		{
+			clicked = true;
+		}
+	}
 	
 	void FixedUpdate ()
 	{
@@ -17,7 +28,7 @@ public class GunScript : MonoBehaviour
 		{
 			// A click fires only when the reload timer has allowed it, so one click gives one
 			// bullet.
-			if (Input.GetMouseButtonDown(0) && canShoot == true)
+			if (clicked && canShoot == true)
 			{
 				Shoot();
 				canShoot = false;
@@ -33,6 +44,7 @@ public class GunScript : MonoBehaviour
 				reloadTime = 0.5f;
 			}
 		}
+		clicked = false;
 	}
 
 	void Shoot ()

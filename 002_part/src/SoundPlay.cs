@@ -6,7 +6,17 @@ public class SoundPlay : MonoBehaviour
     public AudioClip gunSound;
     public float reloadTime = 0.5f;
     public bool canShoot;
+    bool clicked;
 
+    // A click counts for its own frame alone, which may hold no fixed step or several, so it is
+    // kept here until the next fixed step takes it.
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            clicked = true;
+        }
+    }
 
     void FixedUpdate()
     {
@@ -19,7 +29,7 @@ public class SoundPlay : MonoBehaviour
     else if ((PlayerSwipeAnimation.playerHealth == 1) || (InstructionScript.buttonPressed == true) || (GetMoreCoins.buttonPressed_1 == true))
         {
         // Reached only when playerHealth is exactly 1.
-        if (Input.GetMouseButtonDown(0) && (canShoot == true))
+        if (clicked && (canShoot == true))
         {
             Shoot();
             canShoot = false;
@@ -40,6 +50,7 @@ public class SoundPlay : MonoBehaviour
             }
         
         }
+        clicked = false;
 
     }
 

@@ -4,12 +4,23 @@ public class sparks: MonoBehaviour
 {
 	public float reloadTime;
     public bool canShoot;
+    bool clicked;
     
 	
     public sparks()
     {
         reloadTime = 0.5f;
     }
+	
+	// A click counts for its own frame alone, which may hold no fixed step or several, so it is
+	// kept here until the next fixed step takes it.
+	public virtual void Update ()
+	{
+		if (Input.GetMouseButtonDown(0))
+		{
+			clicked = true;
+		}
+	}
 	
 	  /// <summary>
 	  /// Applies the same shooting gate and 0.5-second reload as Character_1, but emits one spark
@@ -33,7 +44,7 @@ public class sparks: MonoBehaviour
         	v.y = y;
         	transform.position = v;
 	
-        if(Input.GetMouseButtonDown(0) && canShoot==ifNotPaused)
+        if(clicked && canShoot==ifNotPaused)
         {
          	 particleEmitter.Emit();
 
@@ -51,6 +62,7 @@ public class sparks: MonoBehaviour
   		
 		
 		}
+		clicked = false;
 		
     }
 }
