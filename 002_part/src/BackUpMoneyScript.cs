@@ -12,7 +12,7 @@ public class BackUpMoneyScript: MonoBehaviour
 
         // Moves toward -z at speed units per second and spins at 200 degrees per second.
         float amountToMove = speed * Time.deltaTime;
-        transform.Translate(Vector3.back * amountToMove);
+        transform.Translate(Vector3.back * amountToMove, Space.World);
 
         transform.Rotate(Vector3.right * Time.deltaTime * 200);
 

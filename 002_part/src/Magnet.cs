@@ -27,7 +27,7 @@ public class Magnet : MonoBehaviour
 		// degrees per second and is removed once it passes z = -10.
 		float distanceTravelled = speed * Time.deltaTime;
 		
-		this.transform.Translate (Vector3.back * distanceTravelled);
+		this.transform.Translate (Vector3.back * distanceTravelled, Space.World);
 		this.transform.Rotate (Vector3.right * Time.deltaTime * 200F);
 		
 		if (this.transform.position.z <= -10) {

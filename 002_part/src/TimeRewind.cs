@@ -21,7 +21,7 @@ public class TimeRewind : MonoBehaviour
 		// past z = -10.
 		float distanceTravelled = speed * Time.deltaTime;
 		
-		this.transform.Translate (Vector3.back * distanceTravelled);
+		this.transform.Translate (Vector3.back * distanceTravelled, Space.World);
 		this.transform.Rotate (Vector3.right * Time.deltaTime * 200F);
 		
 		if (this.transform.position.z <= -10) {
