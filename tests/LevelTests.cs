@@ -139,8 +139,12 @@ public class PauseTests : GameTest
 		Press("InstructionScript.resume");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(Drawn("CountDown.three"));
-		Wait(3.2f);
+		Wait(1.5f);
+		Assert.True(Drawn("CountDown.two"));
+		Assert.False(Drawn("CountDown.three"));
+		Wait(1.7f);
 		Assert.True(Drawn("CountDown.go"));
+		Assert.False(Drawn("CountDown.one"));
 		Assert.False(Drawn("PauseScript.pause"));
 		Wait(0.4f);
 		Assert.False(Drawn("CountDown.go"));

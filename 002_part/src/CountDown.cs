@@ -14,6 +14,7 @@ public class CountDown : MonoBehaviour {
 	public Texture2D two;
 	public Texture2D one;
 	public Texture2D go;
+	bool counting;
 
 	public virtual void Start()
 	{
@@ -24,10 +25,10 @@ public class CountDown : MonoBehaviour {
 	public virtual void Update(){}
 	
 	/// <summary>
-	/// A new ShowGUI coroutine starts every frame, so while the button flag stays true several
-	/// countdowns overlap, each one second behind the previous frame's.
+	/// A ShowGUI coroutine starts each time the button flag changes: one countdown when it is set,
+	/// and the flags clear when it is cleared.
 	/// </summary>
-	public virtual void LateUpdate() { StartCoroutine(ShowGUI());}
+	public virtual void LateUpdate() { if (counting != InstructionScript.buttonPressed) { counting = InstructionScript.buttonPressed; StartCoroutine(ShowGUI());}}
 	
 	/// <summary>
 	/// All four images share one rect whose width and height both come from button.offSet.y, giving
