@@ -112,11 +112,14 @@ public class EnemyTests : GameTest
 		Assert.True(Heard("SpawnControllerEnemy.enemySpawned"));
 		Wait(0.3f);
 		Assert.True(spawned.position.y > -3);
-		Assert.True(spawned.position.x < -1);
 		Wait(1.5f);
 		Assert.True(Count("enemy bullet(Clone)") > 0);
 		Assert.True(Heard("SoundPlayEnemyGun.gunSound"));
 		Assert.True(spawned.animation.IsPlaying("shoot"));
+		Wait(3.6f);
+		Assert.Equal(0, spawned.position.x);
+		Wait(0.3f);
+		Assert.True(spawned.position.x < -1);
 	}
 
 	[Fact]

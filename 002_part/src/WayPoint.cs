@@ -7,6 +7,7 @@ public class WayPoint : MonoBehaviour
 	public Transform[] waypoint;
 	public float speed;
 	int currentWaypoint = 0;
+	bool cruising;
 	
 
 	/// <summary>
@@ -17,6 +18,7 @@ public class WayPoint : MonoBehaviour
 		speed=0;
 		yield return new WaitForSeconds(5.5f);
 		speed=20;
+		cruising=true;
 	}
  
 	 void FixedUpdate ()
@@ -25,7 +27,7 @@ public class WayPoint : MonoBehaviour
 		{
 			speed = 0;
 		}
-		else if(PlayerSwipeAnimation.playerHealth == 1 || InstructionScript.buttonPressed == false || GetMoreCoins.buttonPressed_1 == false)
+		else if(cruising && (PlayerSwipeAnimation.playerHealth == 1 || InstructionScript.buttonPressed == false || GetMoreCoins.buttonPressed_1 == false))
 		{
 			speed =20;
 		}
