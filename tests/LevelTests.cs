@@ -166,12 +166,18 @@ public class PauseTests : GameTest
 		Press("AreYouSureRestart.noButton");
 		Assert.False(AreYouSureRestart.sure);
 		Assert.True(PauseScript.isPaused);
+		Press("InstructionScript.resume");
+		Wait(1);
+		Engine.Key(KeyCode.Escape);
+		Engine.Step(0.02f);
 		Press("InstructionScript.restart");
 		Press("AreYouSureRestart.yesButton");
 		Assert.Equal(2, Engine.Log.Count(l => l == "scene 3"));
 		Assert.False(PauseScript.isPaused);
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(AreYouSureRestart.sure);
+		Wait(0.1f);
+		Assert.True(Spawned("CarSpawnerLevel").animation.IsPlaying("drive"));
 	}
 
 	[Fact]

@@ -18,6 +18,9 @@ public class InstructionScript : MonoBehaviour
 		
 	void Start() 
 	{
+		// The countdown that clears it ends with the level that started it, so a new level starts
+		// with it clear.
+		buttonPressed = false;
 		button.updateSize();
 		position.updateLoaction();
 	}
