@@ -176,9 +176,6 @@ public class CarSpawner : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		// Every selection flag is compared against this constant, so each check passes only when
-		// the flag is true.
-		bool flag = true;
 		// Tilt and swipe are player controls. Disabling them keeps the showcased car from reacting
 		// to device tilt or touch input.
 		this.ObjectTiltScriptcar_1_red.enabled = false;
@@ -245,7 +242,7 @@ public class CarSpawner : MonoBehaviour
 		this.Rotationncar_3_purple.enabled = true;
 		// Red has two selection flags per model, and either one spawns the red car. If both are
 		// true, the if still runs once, so only a single red car appears.
-		if (CarSelection.car_1_RedColour == flag || CarSelection.car_1_RedColour_1 == flag)
+		if (CarSelection.car_1_RedColour == true || CarSelection.car_1_RedColour_1 == true)
 		{
 			// The returned Transform is not kept. The spawned car is placed at this spawner's pose
 			// and is not parented to it.
@@ -257,76 +254,76 @@ public class CarSpawner : MonoBehaviour
 		// The checks are separate ifs, not else-ifs. If several colour flags are true at once, one
 		// car is spawned for each, all at the same spot. If none are true, nothing is spawned and
 		// the carColour flags keep their previous values.
-		if (CarSelection.car_1_BlueColour == flag)
+		if (CarSelection.car_1_BlueColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
-		if (CarSelection.car_1_YellowColour == flag)
+		if (CarSelection.car_1_YellowColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
-		if (CarSelection.car_1_BlackColour == flag)
+		if (CarSelection.car_1_BlackColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
-		if (CarSelection.car_1_PurpleColour == flag)
+		if (CarSelection.car_1_PurpleColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
 		// Model 2 follows the same pattern as model 1: either red flag spawns the red car, and any
 		// match sets carColour_2.
-		if (CarSelection.car_2_RedColour == flag || CarSelection.car_2_RedColour_1 == flag)
+		if (CarSelection.car_2_RedColour == true || CarSelection.car_2_RedColour_1 == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Red, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
-		if (CarSelection.car_2_BlueColour == flag)
+		if (CarSelection.car_2_BlueColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
-		if (CarSelection.car_2_YellowColour == flag)
+		if (CarSelection.car_2_YellowColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
-		if (CarSelection.car_2_BlackColour == flag)
+		if (CarSelection.car_2_BlackColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
-		if (CarSelection.car_2_PurpleColour == flag)
+		if (CarSelection.car_2_PurpleColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		// Model 3 follows the same pattern: either red flag spawns the red car, and any match sets
 		// carColour_3.
-		if (CarSelection.car_3_RedColour == flag || CarSelection.car_3_RedColour_1 == flag)
+		if (CarSelection.car_3_RedColour == true || CarSelection.car_3_RedColour_1 == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Red, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
-		if (CarSelection.car_3_BlueColour == flag)
+		if (CarSelection.car_3_BlueColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
-		if (CarSelection.car_3_YellowColour == flag)
+		if (CarSelection.car_3_YellowColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
-		if (CarSelection.car_3_BlackColour == flag)
+		if (CarSelection.car_3_BlackColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
-		if (CarSelection.car_3_PurpleColour == flag)
+		if (CarSelection.car_3_PurpleColour == true)
 		{
 			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;

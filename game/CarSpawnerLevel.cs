@@ -103,7 +103,6 @@ public class CarSpawnerLevel : MonoBehaviour {
 	/// level start, whatever car was picked.
 	/// </summary>
 	public virtual void Start() {
-		bool li = true;
 			// All twenty fields must be assigned in the inspector, since a single missing
 			// reference throws here and stops the spawning below.
 			ObjectTiltScriptcar_1_red.enabled = true;
@@ -182,7 +181,7 @@ public class CarSpawnerLevel : MonoBehaviour {
 			Rotationncar_3_purple.enabled = false;
 
 		//Car 1
-		if(CarSelection.car_1_RedColour == li || CarSelection.car_1_RedColour_1 == li)
+		if(CarSelection.car_1_RedColour == true || CarSelection.car_1_RedColour_1 == true)
 		{
 			Transform clone1 = (Transform)Instantiate(car_1_Red);
 			// GameObject.Find runs once per spawn and needs an active object named exactly
@@ -190,87 +189,87 @@ public class CarSpawnerLevel : MonoBehaviour {
 			clone1.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_1_BlueColour == li)
+		if(CarSelection.car_1_BlueColour == true)
 		{
 			Transform clone2 = (Transform)Instantiate(car_1_Blue);
 			clone2.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_1_YellowColour == li)
+		if(CarSelection.car_1_YellowColour == true)
 		{
 			Transform clone3 = (Transform)Instantiate(car_1_Yellow);
 			clone3.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_1_BlackColour == li)
+		if(CarSelection.car_1_BlackColour == true)
 		{
 			Transform clone4 = (Transform)Instantiate(car_1_Black);
 			clone4.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_1_PurpleColour == li)
+		if(CarSelection.car_1_PurpleColour == true)
 		{
 			Transform clone5 = (Transform)Instantiate(car_1_Purple);
 			clone5.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 	
 		//Car 2
-		if(CarSelection.car_2_RedColour == li || CarSelection.car_2_RedColour_1 == li)
+		if(CarSelection.car_2_RedColour == true || CarSelection.car_2_RedColour_1 == true)
 		{
 			Transform clone6 = (Transform)Instantiate(car_2_Red);
 			clone6.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_2_BlueColour == li)
+		if(CarSelection.car_2_BlueColour == true)
 		{
 			Transform clone7 = (Transform)Instantiate(car_2_Blue);
 			clone7.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_2_YellowColour == li)
+		if(CarSelection.car_2_YellowColour == true)
 		{
 			Transform clone8 = (Transform)Instantiate(car_2_Yellow);
 			clone8.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_2_BlackColour == li)
+		if(CarSelection.car_2_BlackColour == true)
 		{
 			Transform clone9 = (Transform)Instantiate(car_2_Black);
 			clone9.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_2_PurpleColour == li)
+		if(CarSelection.car_2_PurpleColour == true)
 		{
 			Transform clone10 = (Transform)Instantiate(car_2_Purple);
 			clone10.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 			
 		//Car 3
-		if(CarSelection.car_3_RedColour == li || CarSelection.car_3_RedColour_1 == li)
+		if(CarSelection.car_3_RedColour == true || CarSelection.car_3_RedColour_1 == true)
 		{
 			Transform clone11 = (Transform)Instantiate(car_3_Red);
 			clone11.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_3_BlueColour == li)
+		if(CarSelection.car_3_BlueColour == true)
 		{
 			Transform clone12 = (Transform)Instantiate(car_3_Blue);
 			clone12.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_3_YellowColour == li)
+		if(CarSelection.car_3_YellowColour == true)
 		{
 			Transform clone13 = (Transform)Instantiate(car_3_Yellow);
 			clone13.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_3_BlackColour == li)
+		if(CarSelection.car_3_BlackColour == true)
 		{
 			Transform clone14 = (Transform)Instantiate(car_3_Black);
 			clone14.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CarSelection.car_3_PurpleColour == li)
+		if(CarSelection.car_3_PurpleColour == true)
 		{
 			Transform clone15 = (Transform)Instantiate(car_3_Purple);
 			clone15.transform.parent = GameObject.Find ("PlayerObject").transform;

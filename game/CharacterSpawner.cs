@@ -47,7 +47,6 @@ public class CharacterSpawner : MonoBehaviour {
 	/// </summary>
 	public void Start()
 	{
-		bool go = true;
 		ObjectTiltScriptcharacter_1_normal.enabled = false;
 		Character_1character_1_normal.enabled = false;
 		Rotationcharacter_1_normal.enabled = true;
@@ -74,37 +73,37 @@ public class CharacterSpawner : MonoBehaviour {
 		
 		// The selection flags are one-hot, so one prefab at most is created, at this object's
 		// position and rotation. If no flag is set, nothing spawns.
-		if (CharacterSelection.character_1_NormalCostume == go) 
+		if (CharacterSelection.character_1_NormalCostume == true) 
 		{
 			Transform character_1_normal = null;
 			character_1_normal = Instantiate(this.character_1_Normal, transform.position, transform.rotation) as Transform;
 		}
 		
-		if (CharacterSelection.character_1_SpecialCostume == go) 
+		if (CharacterSelection.character_1_SpecialCostume == true) 
 		{
 			Transform character_1_Special = null;
 			character_1_Special = Instantiate(this.character_1_Special, transform.position, transform.rotation) as Transform;
 		}
 		
-		if (CharacterSelection.character_2_NormalCostume == go) 
+		if (CharacterSelection.character_2_NormalCostume == true) 
 		{
 			Transform character_2_Normal = null;
 			character_2_Normal = Instantiate(this.character_2_Normal, transform.position, transform.rotation) as Transform;
 		}
 		
-		if(CharacterSelection.character_2_SpecialCostume == go)
+		if(CharacterSelection.character_2_SpecialCostume == true)
 		{
 			Transform character_2_Special = null;
 			character_2_Special = Instantiate(this.character_2_Special, transform.position, transform.rotation) as Transform;
 		}
 		
-		if (CharacterSelection.character_3_NormalCostume == go) 
+		if (CharacterSelection.character_3_NormalCostume == true) 
 		{
 			Transform character_3_Normal = null;
 			character_3_Normal = Instantiate(this.character_3_Normal, transform.position, transform.rotation) as Transform;
 		}
 		
-		if (CharacterSelection.character_3_SpecialCostume == go) 
+		if (CharacterSelection.character_3_SpecialCostume == true) 
 		{
 			Transform character_3_Special = null;
 			character_3_Special = Instantiate(this.character_3_Special, transform.position, transform.rotation) as Transform;

@@ -45,7 +45,6 @@ public class CharacterSpawnerLevel : MonoBehaviour {
 	/// </summary>
 	public virtual void Start()
 	{
-		var go = true;
 			// Tilt and character scripts on, rotation off, before cloning, so clones start in the
 			// playable state.
 			ObjectTiltScriptcharacter_1_normal.enabled = true;
@@ -73,40 +72,40 @@ public class CharacterSpawnerLevel : MonoBehaviour {
 			Rotationcharacter_3_special.enabled = false;
 	
 		//character_1
-		if(CharacterSelection.character_1_NormalCostume == go)
+		if(CharacterSelection.character_1_NormalCostume == true)
 		{
 			Transform clone1 = (Transform)Instantiate(character_1_Normal);
 			clone1.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CharacterSelection.character_1_SpecialCostume == go)
+		if(CharacterSelection.character_1_SpecialCostume == true)
 		{
 			Transform clone2 = (Transform)Instantiate(character_1_Special);
 			clone2.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
 		//character_2
-		if(CharacterSelection.character_2_NormalCostume == go)
+		if(CharacterSelection.character_2_NormalCostume == true)
 		{
 			Transform clone3 = (Transform)Instantiate(character_2_Normal);
 			clone3.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
-		if(CharacterSelection.character_2_SpecialCostume == go)
+		if(CharacterSelection.character_2_SpecialCostume == true)
 		{
 			Transform clone4 = (Transform)Instantiate(character_2_Special);
 			clone4.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
 		//character_3
-		if(CharacterSelection.character_3_NormalCostume == go)
+		if(CharacterSelection.character_3_NormalCostume == true)
 		{
 			Transform clone5 = (Transform)Instantiate(character_3_Normal);
 			clone5.transform.parent = GameObject.Find ("PlayerObject").transform;
 		}
 		
 	
-		if(CharacterSelection.character_3_SpecialCostume == go)
+		if(CharacterSelection.character_3_SpecialCostume == true)
 		{
 			Transform clone6 = (Transform)Instantiate(character_3_Special);
 			clone6.transform.parent = GameObject.Find ("PlayerObject").transform;

@@ -37,12 +37,9 @@ public class Character_1: MonoBehaviour
 	
 	  public virtual void FixedUpdate ()
     {
-		bool ifNotPaused=true;
-		
-		
 	       // Any of death, the instruction screen, the buy-coins prompt or an empty enemy bar
 	       // stops every animation.
-	       if(PlayerSwipeAnimation.playerHealth<=0 ||InstructionScript.buttonPressed==ifNotPaused || GetMoreCoins.buttonPressed_1==ifNotPaused||EnemyHealth.barDisplay<=0)
+	       if(PlayerSwipeAnimation.playerHealth<=0 ||InstructionScript.buttonPressed==true || GetMoreCoins.buttonPressed_1==true||EnemyHealth.barDisplay<=0)
 
 		{
         animation.Stop();
@@ -54,7 +51,7 @@ public class Character_1: MonoBehaviour
 
         // A shot needs a fresh press and canShoot; canShoot is cleared straight away, so one press
         // fires once.
-        if(clicked && canShoot==ifNotPaused)
+        if(clicked && canShoot==true)
         {
           
             Shoot();
@@ -71,25 +68,25 @@ public class Character_1: MonoBehaviour
 
          // Swipe flags are read and then cleared here, so each swipe plays its turn animation
          // once.
-         if (SwipeLCS.RightPlayer==ifNotPaused)
+         if (SwipeLCS.RightPlayer==true)
         {
             animation.Play("right");          
 			SwipeLCS.RightPlayer=false;
         }
 
-        if (SwipeRCS.LeftPlayer==ifNotPaused)
+        if (SwipeRCS.LeftPlayer==true)
         {
             animation.Play("left");
          	SwipeRCS.LeftPlayer=false;
         }
 
-  		if(SwipeTCS.LeftPlayer==ifNotPaused)
+  		if(SwipeTCS.LeftPlayer==true)
         {
             animation.Play("left");
           	SwipeTCS.LeftPlayer=false;
         }
 
-        if (SwipeTCS.RightPlayer==ifNotPaused)
+        if (SwipeTCS.RightPlayer==true)
         {
             animation.Play("right");
         	SwipeTCS.RightPlayer=false;

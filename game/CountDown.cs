@@ -35,26 +35,23 @@ public class CountDown : MonoBehaviour {
 	/// a square; if several flags are true in the same frame they draw on top of each other.
 	/// </summary>
 	public virtual	void OnGUI() {
-		var	x =	true;
 		GUI.backgroundColor	= new Color(0, 0, 0, 0);
-		if(ready3 == x)
+		if(ready3 == true)
 			GUI.Box(new Rect(position.offSet.x,	position.offSet.y, button.offSet.y,	button.offSet.y),three);
 
-		if(ready2 == x)
+		if(ready2 == true)
 			GUI.Box(new Rect(position.offSet.x,	position.offSet.y, button.offSet.y,	button.offSet.y),two);
 		
-		if(ready1 == x)
+		if(ready1 == true)
 			GUI.Box(new Rect(position.offSet.x,	position.offSet.y, button.offSet.y,	button.offSet.y),one);
 		
-		if(readyGo == x)
+		if(readyGo == true)
 			GUI.Box(new Rect(position.offSet.x,	position.offSet.y, button.offSet.y,	button.offSet.y),go);
 	}
 	
 	public virtual	IEnumerator	ShowGUI() {
-		var	x =	true;
-
 		// Each step holds one second: 3, 2, 1, Go, then all flags clear after four seconds.
-		if(InstructionScript.buttonPressed == x)
+		if(InstructionScript.buttonPressed == true)
 		{
 			ready3	= true;
 			yield return new	WaitForSeconds(1);

@@ -9,7 +9,6 @@ public class EnemyBulletScript : MonoBehaviour {
 	
 	public virtual void FixedUpdate ()
 	{
-		var play = true;
 		// Bullets are removed past z = -30, while the button flag is set, once the player's health
 		// is gone, and once the enemy bar is empty.
 		if (transform.position.z <= -30)
@@ -17,7 +16,7 @@ public class EnemyBulletScript : MonoBehaviour {
 			Destroy(gameObject);
 		}
 		
-		if (InstructionScript.buttonPressed == play)
+		if (InstructionScript.buttonPressed == true)
 		{
 			Destroy(gameObject);
 		}
@@ -38,7 +37,7 @@ public class EnemyBulletScript : MonoBehaviour {
 		}
 		
 		// Collision is off while a shield is spawning, so bullets pass through then.
-		if(SpawnControllerShield.spawningShield == play)
+		if(SpawnControllerShield.spawningShield == true)
 		{
 			collider.enabled = false;
 		}

@@ -40,8 +40,7 @@ public class EnemyHealth : MonoBehaviour {
 	
 	public virtual void OnGUI()
 	{
-		var x	= true;
-		if(healthActive == x)
+		if(healthActive == true)
 		{ 
 			GUI.backgroundColor		= new Color(0, 0, 0, 0);
 			GUI.Box (new Rect(position.offSet.x, position.offSet.y, button_2.offSet.y, button_2.offSet.y),enemyPic);

@@ -9,8 +9,7 @@ public class EnemyShoot : MonoBehaviour {
 	
 	
 	public virtual	void FixedUpdate() {
-		var	li = true;
-		if(InstructionScript.buttonPressed == li)
+		if(InstructionScript.buttonPressed == true)
 		{
 					canShoot = false;
 		}
@@ -18,7 +17,7 @@ public class EnemyShoot : MonoBehaviour {
 		{
 			// Shoot fires at most once per reload: it clears canShoot, which comes back true only
 			// after 1.5 seconds.
-			if (canShoot == li)
+			if (canShoot == true)
 			{
 					Shoot (); 
 			}

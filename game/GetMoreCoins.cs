@@ -44,12 +44,10 @@ public class GetMoreCoins: MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool ifGameOn = true;
-
         // Zero alpha makes button backgrounds invisible, so only the textures show.
         GUI.backgroundColor = new Color(0, 0, 0, 0);
 		
-		if (areYouSure==ifGameOn)
+		if (areYouSure==true)
 		{
 			
 		GUI.Box(new Rect(position.offSet.x, position.offSet.y, button.offSet.y, button.offSet.y), getMoreCoins);

@@ -18,9 +18,7 @@ public class ObjectTiltScript: MonoBehaviour
 	  /// </summary>
 	  public virtual void FixedUpdate ()
     {
-		bool ifNotPaused=true;
-		
-		 if(PlayerSwipeAnimation.playerHealth==0 || InstructionScript.buttonPressed==ifNotPaused || GetMoreCoins.buttonPressed_1==ifNotPaused||EnemyHealth.barDisplay<=0)
+		 if(PlayerSwipeAnimation.playerHealth==0 || InstructionScript.buttonPressed==true || GetMoreCoins.buttonPressed_1==true||EnemyHealth.barDisplay<=0)
 
         {
          	// Setting both speeds to zero freezes tilt movement during death, menus or when the

@@ -47,12 +47,10 @@ public class PauseScript : MonoBehaviour
 
     public void OnGUI()
     {
-        bool activeTrue = true;
-
         // The transparent background leaves only the texture visible, and button.offSet.y sets
         // both width and height, so the button is square.
         GUI.backgroundColor = new Color(0, 0, 0, 0);
-        if (pauseActive == activeTrue && GUI.Button(new Rect(position.offSet.x, position.offSet.y, button.offSet.y, button.offSet.y), pause))
+        if (pauseActive == true && GUI.Button(new Rect(position.offSet.x, position.offSet.y, button.offSet.y, button.offSet.y), pause))
         {
             audio.PlayOneShot(buttonPressed, 1F);
             pauseActive = false;
@@ -62,7 +60,7 @@ public class PauseScript : MonoBehaviour
             PlayerScore.pointsActive = false;
             EnemyHealth.healthActive = false;
 
-            if (isPaused == activeTrue)
+            if (isPaused == true)
             {
                 isPaused = false; 
                     
@@ -74,7 +72,7 @@ public class PauseScript : MonoBehaviour
 
             // A time scale of 0 halts physics, FixedUpdate and WaitForSeconds, and 1 restores
             // normal speed.
-            if(isPaused == activeTrue)
+            if(isPaused == true)
             {
                 Time.timeScale = 0f;
             }

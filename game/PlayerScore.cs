@@ -50,10 +50,6 @@ public class PlayerScore: MonoBehaviour
     public virtual void Update()
     {
         
-        bool ifActive = true;
-        
-        
-		
 		if (PlayerSwipeAnimation.playerHealth <=0)
 
         {
@@ -66,7 +62,7 @@ public class PlayerScore: MonoBehaviour
             countDown = false;
         }
 
-        if (countDown == ifActive)
+        if (countDown == true)
         {
             // time and levelTimer are static, so they keep counting up across scene loads unless
             // something else resets them.
@@ -87,11 +83,9 @@ public class PlayerScore: MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool ifActive = true;
-
         GUI.skin = customSkin;
 
-        if (pointsActive == ifActive)
+        if (pointsActive == true)
         {
             GUI.color = Color.yellow;
             // The group is anchored so its right edge sits at position.offSet.x.

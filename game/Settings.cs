@@ -30,7 +30,6 @@ public class Settings : MonoBehaviour {
 	
 	public void OnGUI () {
 		
-		bool go = true;
 		GUI.backgroundColor = new Color (0,0,0,0);
 		
 		if (!settingsActive) 
@@ -42,7 +41,7 @@ public class Settings : MonoBehaviour {
 			}	
 		}
 		
-		if (settingsActive == go) 
+		if (settingsActive == true) 
 		{
 			if (AudioManager.audioActive == 0) 
 			{

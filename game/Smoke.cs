@@ -8,11 +8,9 @@ public class Smoke: MonoBehaviour
 	{
 
 
-        bool ifNotPaused=true;
-
         // A smoke flag from any swipe turns emission on for this frame and clears all four flags,
         // so the next frame turns it off again.
-        if(SwipeLCS.RightSmoke==ifNotPaused || SwipeRCS.LeftSmoke==ifNotPaused || SwipeTCS.LeftSmoke==ifNotPaused || SwipeTCS.RightSmoke==ifNotPaused)
+        if(SwipeLCS.RightSmoke==true || SwipeRCS.LeftSmoke==true || SwipeTCS.LeftSmoke==true || SwipeTCS.RightSmoke==true)
         {
             smoke.emit=true;
 			SwipeLCS.RightSmoke=false;

@@ -11,12 +11,11 @@ public class SpawnControllerBackUp: MonoBehaviour
 
     public virtual void Update()
     {
-		bool ifSpawn=true;
        // While test is true the flag is cleared right after one spawn, so each request spawns
        // exactly one object.
-       if (spawningSupport == ifSpawn)
+       if (spawningSupport == true)
             spawnSupport();
-        if (test==ifSpawn)
+        if (test==true)
             spawningSupport = false;
 
     }

@@ -10,12 +10,11 @@ public class SpawnControllerBackUpBullet: MonoBehaviour
 
     public virtual void Update()
     {
-		bool ifSpawn=true;
        // While test is true the flag is cleared right after one spawn, so each request spawns
        // exactly one object.
-       if (spawningSupportBullet == ifSpawn)
+       if (spawningSupportBullet == true)
             spawnSupportBullet();
-        if (test==ifSpawn)
+        if (test==true)
             spawningSupportBullet = false;
 
     }

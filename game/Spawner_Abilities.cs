@@ -54,14 +54,13 @@ public class Spawner_Abilities : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator spawnObject ()
 	{
-		bool boolean = true;
 		// While the player is dead, either button flag is set or the enemy bar is empty, spawning
 		// stays blocked and the flag is not cleared here.
-		if (PlayerSwipeAnimation.playerHealth <= 0 || InstructionScript.buttonPressed == boolean || GetMoreCoins.buttonPressed_1 == boolean || EnemyHealth.barDisplay <= 0) {
+		if (PlayerSwipeAnimation.playerHealth <= 0 || InstructionScript.buttonPressed == true || GetMoreCoins.buttonPressed_1 == true || EnemyHealth.barDisplay <= 0) {
 			spawningObject = true;
 		}
 		else {
-			if (PlayerSwipeAnimation.playerHealth == 1 && InstructionScript.buttonPressed == boolean && GetMoreCoins.buttonPressed_1 == boolean) {}
+			if (PlayerSwipeAnimation.playerHealth == 1 && InstructionScript.buttonPressed == true && GetMoreCoins.buttonPressed_1 == true) {}
 			else {
 				spawningObject = true;
 				// Resetting the delay before the yield stops Update from starting another

@@ -37,8 +37,7 @@ public class UpgradesScreen : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		bool boolean = true;
-		if (NotEnoughCoinsUpgrade.areYouSure == boolean) {
+		if (NotEnoughCoinsUpgrade.areYouSure == true) {
 			getMore = false;
 		}
 		else {
@@ -51,8 +50,7 @@ public class UpgradesScreen : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		bool boolean = true;
-		if (getMore == boolean) {
+		if (getMore == true) {
 			// The three buttons stack vertically, one button height apart, and are shifted left by
 			// the button width divided by 3.5. A width of 140 moves them 40 to the left. They load
 			// scenes 8, 9 and 6 in turn.

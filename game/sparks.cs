@@ -28,9 +28,7 @@ public class sparks: MonoBehaviour
 	  /// </summary>
 	  public virtual void FixedUpdate ()
     {
-		bool ifNotPaused=true;
-		
-		if(PlayerSwipeAnimation.playerHealth <=0||InstructionScript.buttonPressed==ifNotPaused || GetMoreCoins.buttonPressed_1==ifNotPaused||EnemyHealth.barDisplay<=0)
+		if(PlayerSwipeAnimation.playerHealth <=0||InstructionScript.buttonPressed==true || GetMoreCoins.buttonPressed_1==true||EnemyHealth.barDisplay<=0)
 		{
 			// While paused or dead, shooting is disabled and the reload countdown is not advanced.
 			canShoot=false;
@@ -44,7 +42,7 @@ public class sparks: MonoBehaviour
         	v.y = y;
         	transform.position = v;
 	
-        if(clicked && canShoot==ifNotPaused)
+        if(clicked && canShoot==true)
         {
          	 particleEmitter.Emit();
 

@@ -19,9 +19,6 @@ public class sparks1: MonoBehaviour
 {
 	
 	
-	bool ifNotPaused=true;
-	
-		
         // The height is held at 1.2 every frame.
         float y= 1.2f;
 		Vector3 v =transform.position;
@@ -31,7 +28,7 @@ public class sparks1: MonoBehaviour
 		
 		
 		// Emission follows EnemyShoot.canShoot on every frame.
-		if(EnemyShoot.canShoot==ifNotPaused)
+		if(EnemyShoot.canShoot==true)
 	{
 		 	sparks.emit=true;
 	   
