@@ -32,9 +32,8 @@ public class BackUpMoneyMap : MonoBehaviour
         	}
 		
 			
-            Transform expl = null;
             // The explosion is spawned before the coin is destroyed.
-            expl = Instantiate(explosion, transform.position, transform.rotation) as Transform;
+            Instantiate(explosion, transform.position, transform.rotation);
             Destroy(transform.gameObject);
       }
       

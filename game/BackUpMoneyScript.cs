@@ -40,8 +40,7 @@ public class BackUpMoneyScript: MonoBehaviour
 			{
 				PlayerSwipeAnimation.playerScore+=200;
 			}
-                Transform expl = null;
-                expl = Instantiate(explosion, transform.position, transform.rotation) as Transform;
+                Instantiate(explosion, transform.position, transform.rotation);
                 Destroy(transform.gameObject);
         }
     }

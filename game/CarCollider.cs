@@ -24,8 +24,7 @@ public class CarCollider : MonoBehaviour {
 			// This removes the parent, so this trigger has to sit on a child of the car. The spark
 			// is spawned at the crash point.
 			Destroy (transform.parent.gameObject);
-			Transform spark = null;
-			spark = Instantiate (carDestroy, transform.position, transform.rotation) as Transform;				
+			Instantiate (carDestroy, transform.position, transform.rotation);				
 		}
 	}
 }

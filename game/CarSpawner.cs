@@ -246,7 +246,7 @@ public class CarSpawner : MonoBehaviour
 		{
 			// The returned Transform is not kept. The spawned car is placed at this spawner's pose
 			// and is not parented to it.
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Red, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_1_Red, this.transform.position, this.transform.rotation);
 			// This marks model 1 as having a colour picked. It is set for whichever colour
 			// matched, so it does not say which colour.
 			CarSelection.carColour_1 = true;
@@ -256,76 +256,76 @@ public class CarSpawner : MonoBehaviour
 		// the carColour flags keep their previous values.
 		if (CarSelection.car_1_BlueColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Blue, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_1_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
 		if (CarSelection.car_1_YellowColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Yellow, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_1_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
 		if (CarSelection.car_1_BlackColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Black, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_1_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
 		if (CarSelection.car_1_PurpleColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_1_Purple, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_1_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_1 = true;
 		}
 		// Model 2 follows the same pattern as model 1: either red flag spawns the red car, and any
 		// match sets carColour_2.
 		if (CarSelection.car_2_RedColour == true || CarSelection.car_2_RedColour_1 == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Red, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_2_Red, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		if (CarSelection.car_2_BlueColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Blue, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_2_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		if (CarSelection.car_2_YellowColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Yellow, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_2_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		if (CarSelection.car_2_BlackColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Black, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_2_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		if (CarSelection.car_2_PurpleColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_2_Purple, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_2_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_2 = true;
 		}
 		// Model 3 follows the same pattern: either red flag spawns the red car, and any match sets
 		// carColour_3.
 		if (CarSelection.car_3_RedColour == true || CarSelection.car_3_RedColour_1 == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Red, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_3_Red, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
 		if (CarSelection.car_3_BlueColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Blue, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_3_Blue, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
 		if (CarSelection.car_3_YellowColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Yellow, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_3_Yellow, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
 		if (CarSelection.car_3_BlackColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Black, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_3_Black, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
 		if (CarSelection.car_3_PurpleColour == true)
 		{
-			UnityEngine.Transform transform = (UnityEngine.Transform)UnityEngine.Object.Instantiate(this.car_3_Purple, this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(this.car_3_Purple, this.transform.position, this.transform.rotation);
 			CarSelection.carColour_3 = true;
 		}
 	}

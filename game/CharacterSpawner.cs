@@ -75,38 +75,32 @@ public class CharacterSpawner : MonoBehaviour {
 		// position and rotation. If no flag is set, nothing spawns.
 		if (CharacterSelection.character_1_NormalCostume == true) 
 		{
-			Transform character_1_normal = null;
-			character_1_normal = Instantiate(this.character_1_Normal, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_1_Normal, transform.position, transform.rotation);
 		}
 		
 		if (CharacterSelection.character_1_SpecialCostume == true) 
 		{
-			Transform character_1_Special = null;
-			character_1_Special = Instantiate(this.character_1_Special, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_1_Special, transform.position, transform.rotation);
 		}
 		
 		if (CharacterSelection.character_2_NormalCostume == true) 
 		{
-			Transform character_2_Normal = null;
-			character_2_Normal = Instantiate(this.character_2_Normal, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_2_Normal, transform.position, transform.rotation);
 		}
 		
 		if(CharacterSelection.character_2_SpecialCostume == true)
 		{
-			Transform character_2_Special = null;
-			character_2_Special = Instantiate(this.character_2_Special, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_2_Special, transform.position, transform.rotation);
 		}
 		
 		if (CharacterSelection.character_3_NormalCostume == true) 
 		{
-			Transform character_3_Normal = null;
-			character_3_Normal = Instantiate(this.character_3_Normal, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_3_Normal, transform.position, transform.rotation);
 		}
 		
 		if (CharacterSelection.character_3_SpecialCostume == true) 
 		{
-			Transform character_3_Special = null;
-			character_3_Special = Instantiate(this.character_3_Special, transform.position, transform.rotation) as Transform;
+			Instantiate(this.character_3_Special, transform.position, transform.rotation);
 		}
 	}
 	

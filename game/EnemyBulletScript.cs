@@ -61,8 +61,7 @@ public class EnemyBulletScript : MonoBehaviour {
 			// One hit costs one health point; the explosion sound plays at this position after the
 			// bullet is destroyed.
 			PlayerSwipeAnimation.playerHealth--;			
-			Transform explodeObj = null;
-			explodeObj = (Transform)Instantiate(explosion, transform.position, transform.rotation);
+			Instantiate(explosion, transform.position, transform.rotation);
 			Destroy(gameObject);
 			AudioSource.PlayClipAtPoint(explosionPlayer, transform.position);
 		}  

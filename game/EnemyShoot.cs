@@ -33,7 +33,7 @@ public class EnemyShoot : MonoBehaviour {
 	
 	
 	public virtual void Shoot() {
-			Rigidbody clone = (Rigidbody)Instantiate(bullet, transform.position, transform.rotation);
+			Instantiate(bullet, transform.position, transform.rotation);
 			animation.Play("shoot");
 			canShoot =	false;
 	  	}

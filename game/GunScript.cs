@@ -49,8 +49,7 @@ public class GunScript : MonoBehaviour
 
 	void Shoot ()
 	{
-		Rigidbody projectile;
-		projectile = Instantiate(bullet, transform.position, transform.rotation) as Rigidbody;
+		Instantiate(bullet, transform.position, transform.rotation);
 	}
 	
 }

@@ -22,7 +22,6 @@ public class SpawnControllerBackUp: MonoBehaviour
 
     public virtual void spawnSupport()
     {
-        System.Type sillyType = typeof(Transform);
             Instantiate(objectToSpawn, transform.position, transform.rotation);
       
     }

@@ -21,7 +21,6 @@ public class SpawnControllerBackUpBullet: MonoBehaviour
 
     public virtual void spawnSupportBullet()
     {
-        System.Type sillyType = typeof(Transform);
             Instantiate(objectToSpawn, transform.position, transform.rotation);
       
     }

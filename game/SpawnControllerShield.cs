@@ -23,7 +23,7 @@ public class SpawnControllerShield : MonoBehaviour {
 	}
 	
 	public void spawnShield (){  
-		var shieldGlow = (GameObject)Instantiate(shield[Random.Range(0, shield.Length)], transform.position, transform.rotation) as GameObject; 
+		var shieldGlow = (GameObject)Instantiate(shield[Random.Range(0, shield.Length)], transform.position, transform.rotation); 
         // Parenting the glow to the Player-tagged object makes it follow the car.
         shieldGlow.transform.parent = GameObject.FindGameObjectWithTag("Player").transform;
 	}

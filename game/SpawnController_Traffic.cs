@@ -41,7 +41,7 @@ public class SpawnController_Traffic : MonoBehaviour {
 		spawningCar = true;
 		spawnDelay = 0;
 		var random = Random.Range(0, objectsToSpawn.Length);
-		var instance = (GameObject)Instantiate(objectsToSpawn[random], transform.position, transform.rotation); 
+		Instantiate(objectsToSpawn[random], transform.position, transform.rotation); 
 		yield return new WaitForSeconds(4.5f);
 		spawningCar = false;
 		}

@@ -39,7 +39,7 @@ public class SpawnController_Traffic_2 : MonoBehaviour {
 			spawningCar = true;
 			spawnDelay = 0;
 			var random = Random.Range(0, objectsToSpawn.Length);
-			var instance = (GameObject)Instantiate(objectsToSpawn[random], transform.position, transform.rotation); 
+			Instantiate(objectsToSpawn[random], transform.position, transform.rotation); 
 			yield return new WaitForSeconds(5);
 			spawningCar = false;
 		}

@@ -51,14 +51,12 @@ public class bulletBackUpScript : MonoBehaviour {
 				}
 			}
 			otherObject.gameObject.animation.Play("shoot");
-			Transform moneyInstance = null;
-			moneyInstance = (Transform)UnityEngine.Object.Instantiate(money, gameObject.transform.position, gameObject.transform.rotation);
+			UnityEngine.Object.Instantiate(money, gameObject.transform.position, gameObject.transform.rotation);
 			AudioSource.PlayClipAtPoint(explosionSound, gameObject.transform.position);
 			// Checked after the hit so the death effect spawns from the final blow.
 			if (!(EnemyHealth.barDisplay > 0))
 			{
-				Transform baddyInstance = null;
-				baddyInstance = (Transform)UnityEngine.Object.Instantiate(baddyDeath, gameObject.transform.position, gameObject.transform.rotation);
+				UnityEngine.Object.Instantiate(baddyDeath, gameObject.transform.position, gameObject.transform.rotation);
 			}
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -57,16 +57,14 @@ public class bulletScript_3 : MonoBehaviour
 			
 			otherObject.gameObject.animation.Play("shoot");           
             
-			Transform t1 = null;
-			t1 = Instantiate(money, transform.position, transform.rotation) as Transform;			
+			Instantiate(money, transform.position, transform.rotation);			
             	AudioSource.PlayClipAtPoint(explosionEnemy, transform.position);
 			// Destroy takes effect after this frame, so the death-effect check below still runs.
 			Destroy(gameObject);	
 	
 			if(EnemyHealth.barDisplay <= 0)
 			{
-			Transform t2= null;
-			t2 = Instantiate(baddyDeath, transform.position, transform.rotation) as Transform;			
+			Instantiate(baddyDeath, transform.position, transform.rotation);			
 			}
         }		
 			
@@ -77,8 +75,7 @@ public class bulletScript_3 : MonoBehaviour
 			Car_Traffic.trafficHealth--;
 			if(Car_Traffic.trafficHealth == 0)
 			{
-			Transform t3= null;
-			t3 = Instantiate(carTraffic, transform.position, transform.rotation) as Transform;
+			Instantiate(carTraffic, transform.position, transform.rotation);
 			}
 			AudioSource.PlayClipAtPoint(explosionTraffic, transform.position);
 			Destroy(gameObject);	
