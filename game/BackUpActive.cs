@@ -94,7 +94,7 @@ public class BackUpActive: MonoBehaviour
     {
 		backUpActive = false;
 		
-		yield return new WaitForSeconds(01*10);
+		yield return new WaitForSeconds(10);
 		backUpActive = true;
 			
     }

@@ -16,7 +16,6 @@ public class PlayFlame: MonoBehaviour
 	
 	public virtual void Update ()
 	{		
-		int z = -1;	
 		if (PlayerSwipeAnimation.playerHealth <= 0)
         {
            		explosion.emit=true;
@@ -34,7 +33,7 @@ public class PlayFlame: MonoBehaviour
 	              // Height is pinned to -1 after parenting, so only the player's x and z carry
 	              // over.
 	              Vector3 w = transform.position;
-        w.y = z;
+        w.y = -1;
         transform.position = w;
 	}
 }

@@ -148,7 +148,7 @@ GUI.EndGroup();
 // Only runs while the dead-branch is taken.
 if (PlayerSwipeAnimation.playerHealth==1)
 		{
-		TimerReviveScript.timeLeft=5;
+		TimerReviveScript.timeLeft=TimerReviveScript.totalTime;
 		}	
 		}
  }

@@ -9,14 +9,12 @@ public class ShieldMove : MonoBehaviour {
 	void Update () {
 	StartCoroutine(Destroy());
 		// Pins the glow at y -3 and z 4.2 each frame, so only x follows the car.
-		var x = -3;
-		var y = transform.position;
-		y.y = x;
-		transform.position = y;
+		var p = transform.position;
+		p.y = -3;
+		transform.position = p;
 		
-		var z = 4.2f;
 		var v = transform.position;
-		v.z = z;
+		v.z = 4.2f;
 		transform.position = v;
 
 	}

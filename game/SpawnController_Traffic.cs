@@ -48,9 +48,8 @@ public class SpawnController_Traffic : MonoBehaviour {
 		}
 	
 	public void moveSpawner (){
-		var x = 10;
-		var z = x * Time.deltaTime;
-		transform.Translate(Vector3.left * z);  
+		var distance = 10 * Time.deltaTime;
+		transform.Translate(Vector3.left * distance);  
 		// Drifts left at 10 units a second. At x 5 or below it jumps to a random whole x from 3 to
 		// 22.
 		if(transform.position.x <= 5){

@@ -46,9 +46,8 @@ public class SpawnController_Traffic_2 : MonoBehaviour {
 		}
 	
 	public void moveSpawner (){
-		var x = 10;
-		var z = x * Time.deltaTime;
-		transform.Translate(Vector3.left * z);  
+		var distance = 10 * Time.deltaTime;
+		transform.Translate(Vector3.left * distance);  
 		// Drifts left at 10 units a second and is moved to a random x once it reaches -24.
 		if(transform.position.x <= -24){
 			var randomizer = Random.Range(-3, -22);

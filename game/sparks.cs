@@ -37,9 +37,8 @@ public class sparks: MonoBehaviour
 		 else if (PlayerSwipeAnimation.playerHealth==1|| (!InstructionScript.buttonPressed)||(!GetMoreCoins.buttonPressed_1))
         {
             // The y position is pinned to 0 every step.
-            int y = 0;
         	Vector3 v = transform.position;
-        	v.y = y;
+        	v.y = 0;
         	transform.position = v;
 	
         if(clicked && canShoot==true)

@@ -20,10 +20,9 @@ public class sparks1: MonoBehaviour
 	
 	
         // The height is held at 1.2 every frame.
-        float y= 1.2f;
 		Vector3 v =transform.position;
        
-		v.y=y;
+		v.y=1.2f;
 		transform.position=v;
 		
 		
